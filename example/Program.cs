@@ -47,8 +47,8 @@ public static class Program {
 			if (!int.TryParse(w[1], out n)) return false;
 			Frames(n);
 			return true;
-		case "press 2": Send(w[1], "OnMouseDown", null); return true;
-		case "release 2": Send(w[1], "OnMouseUp", null); return true;
+		case "press 2": Send(w[1], "OnMouseDown"); return true;
+		case "release 2": Send(w[1], "OnMouseUp"); return true;
 		case "touch 3":
 			if (!Float(w[1], out x) || !Float(w[2], out y)) return false;
 			Input.Touch(x, y);
@@ -107,9 +107,9 @@ public static class Program {
 		if (level != null) Load(level);
 	}
 
-	static void Send(string name, string message, object value) {
+	static void Send(string name, string message) {
 		GameObject o = Find(name);
-		if (o != null) o.SendMessage(message, value);
+		if (o != null) o.SendMessage(message);
 	}
 
 	static void Contact(string a, string b) {
