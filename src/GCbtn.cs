@@ -31,8 +31,8 @@ public class GCbtn : MonoBehaviour {
 	}
 	
 	public void ShowLeaderboard () {
-		// Opens the leaderboard UI only when Social.localUser is non-null.
-		if (Social.localUser != null) { //すでにログインが完了している
+		// Opens the leaderboard UI only once sign-in has succeeded.
+		if (Social.localUser.authenticated) { //すでにログインが完了している
 			Social.ShowLeaderboardUI (); //リーダーボードを表示する
 		}
 	}

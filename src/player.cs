@@ -40,10 +40,10 @@ public class player : MonoBehaviour {
 		gameOverCheck = 2;
 		scoreHi = PlayerPrefs.GetInt("hiscore");
 		float w = Screen.width;
-		// Both bounds are the screen centre, so any touch left or right of the exact middle
-		// steers; goCheck 3 (straight up) is only reached at x equal to the centre.
-		leftAria = w/ 2;
-		rightAria = w / 2;
+		// The left third of the screen steers left, the right third steers right, and the middle
+		// third flies straight up (goCheck 3).
+		leftAria = w / 3;
+		rightAria = w / 3 * 2;
 		
 		Vector3 vec3;
 		vec3 = new Vector3();

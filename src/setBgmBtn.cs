@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// BGM toggle; "bgmOnOff" 0 means on. Only the saved pref changes here, the toggle has no playback
-/// effect.
+/// BGM toggle; "bgmOnOff" 0 means on. Each press saves the pref and deactivates the object named
+/// "bgm" when the music goes off, or reactivates it when the music goes back on.
 /// </summary>
 public class setBgmBtn : MonoBehaviour {
 	public GameObject overbtn;
@@ -23,10 +23,12 @@ public class setBgmBtn : MonoBehaviour {
 	
 	public void OnMouseDown () {
 		////// Sound
-		connectionGUI = GameObject.Find("bgm");
+		if(!connectionGUI){
+			connectionGUI = GameObject.Find("bgm");
+		}
 		
 		if(connectionGUI){
-			connectionGUI.SetActive(false); // オブジェクトを非表示にする。
+			connectionGUI.SetActive(soundOnOff != 0); // オンからオフで非表示、オフからオンで表示にする。
 		}
 		
 		if(soundOnOff == 0){

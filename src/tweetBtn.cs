@@ -81,7 +81,7 @@ public class tweetBtn : MonoBehaviour {
 	}
 	
 	public void ShowLeaderboard () {
-		if (Social.localUser != null) Social.ShowLeaderboardUI();
+		if (Social.localUser.authenticated) Social.ShowLeaderboardUI();
 	}
  
 }

@@ -132,6 +132,7 @@ public class HomeTests : Host {
 		Assert.True(Shown("musicOver"));
 		Run("press music");
 		Assert.Equal(0, PlayerPrefs.GetInt("bgmOnOff"));
+		Assert.True(Obj("bgm").activeSelf);
 		Assert.True(Shown("music"));
 	}
 

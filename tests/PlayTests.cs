@@ -21,6 +21,11 @@ public class PlayTests : Host {
 		Assert.Equal(2, Printed().Split("play jump").Length - 1);
 		Run("lift", "frames 4");
 		Assert.True(Obj("bird").transform.localEulerAngles.z < tilt);
+		Obj("bird").rigidbody2D.velocity = new Vector2(0, 0);
+		Run("touch 300 500", "frames 2");
+		Assert.Equal(0, Obj("bird").rigidbody2D.velocity.x);
+		Assert.True(Obj("bird").rigidbody2D.velocity.y > 0);
+		Run("lift", "frames 1");
 		Obj("bird").transform.position = new Vector3(0, 4, 0);
 		Run("touch 600 500", "frames 1");
 		Vector2 before = Obj("bird").rigidbody2D.velocity;

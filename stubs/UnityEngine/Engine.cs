@@ -25,6 +25,7 @@ namespace UnityEngine {
 			Input.held = Input.lifted = Input.up = false;
 			Random.source = new System.Random(1);
 			Social.refuseSignIn = false;
+			Social.localUser.authenticated = false;
 			Social.boards.Clear();
 			AdMobManager.instance = new AdMobManager();
 		}

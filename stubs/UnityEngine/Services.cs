@@ -120,9 +120,12 @@ namespace UnityEngine {
 
 	// The platform's leaderboard, a sign-in service: a plain stand-in.
 	public class LocalUser {
+		public bool authenticated;
+
 		public void Authenticate(Action<bool> callback) {
 			Console.WriteLine(Social.refuseSignIn ? "sign-in refused" : "signed in");
-			callback(!Social.refuseSignIn);
+			authenticated = !Social.refuseSignIn;
+			callback(authenticated);
 		}
 	}
 
