@@ -15,8 +15,6 @@ public class cameraJShome : MonoBehaviour {
 	
 	// Use this for initialization
 	public void Start () {
-		float oyaYoko = 0.0f;
-		
 		// Under five seconds since launch counts as a fresh start, so the hand-off flags left by
 		// the previous run are cleared instead of read.
 		if(Time.realtimeSinceStartup < 5){
@@ -52,37 +50,31 @@ public class cameraJShome : MonoBehaviour {
 		if(listBackCheck == 1){
 			int oyaListCheck = PlayerPrefs.GetInt ("oyaListCheck");
 			if(oyaListCheck == 1){
-				oyaYoko = 0;
 				Vector3 listPos = listObj.transform.localPosition;
-				listPos.y=oyaYoko;
+				listPos.y=0;
 				listObj.transform.localPosition = listPos;
-				int oya2Yoko = 10;
 				Vector3 list2Pos = listObj2.transform.localPosition;
-				list2Pos.y=oya2Yoko;
+				list2Pos.y=10;
 				listObj2.transform.localPosition = list2Pos;
 			}else if(oyaListCheck == 2){
-				int oyaYoko1 = 10;
 				Vector3 listPos = listObj.transform.localPosition;
-				listPos.y=oyaYoko1;
+				listPos.y=10;
 				listObj.transform.localPosition = listPos;
-				int oya2Yoko1 = 0;
 				Vector3 list2Pos = listObj2.transform.localPosition;
-				list2Pos.y=oya2Yoko1;
+				list2Pos.y=0;
 				listObj2.transform.localPosition = list2Pos;
 			}
 			
 			movGoCheck = 0;
-			int yoko = 18;
 			Vector3 pos = transform.localPosition;
-			pos.x=yoko;
+			pos.x=18;
 			transform.localPosition = pos;
 		}
 		
 		// State 5 from setBackbtn places the camera straight at x 6 with no slide.
 		if(movGoCheck == 5){
-			int yoko = 6;
 			Vector3 pos = transform.localPosition;
-			pos.x=yoko;
+			pos.x=6;
 			transform.localPosition = pos;
 		}
 		
@@ -97,9 +89,8 @@ public class cameraJShome : MonoBehaviour {
 			pos.x+=1.2f;
 			transform.localPosition = pos;
 			if(transform.localPosition.x > 9){
-				int a9 = 9;
 				pos = transform.localPosition;
-				pos.x=a9;
+				pos.x=9;
 				transform.localPosition = pos;
 				movGoCheck = 0;
 			}
@@ -108,8 +99,7 @@ public class cameraJShome : MonoBehaviour {
 			pos.x+=1.2f;
 			transform.localPosition = pos;
 			if(transform.localPosition.x > 26){
-				string tmp = ""+lvlNum;
-				Application.LoadLevel(tmp);
+				Application.LoadLevel(""+lvlNum);
 				
 				movGoCheck = 0;
 			}
@@ -118,19 +108,16 @@ public class cameraJShome : MonoBehaviour {
 			pos.x-=1.2f;
 			transform.localPosition = pos;
 			if(transform.localPosition.x <= 9){
-				int a9 = 9;
 				pos = transform.localPosition;
-				pos.x=a9;
+				pos.x=9;
 				transform.localPosition = pos;
 				movGoCheck = 0;
 				
-				int y = 10;
 				Vector3 listPos = listObj.transform.localPosition;
-				listPos.y=y;
+				listPos.y=10;
 				listObj.transform.localPosition = listPos;
-				int y2 = 10;
 				Vector3 list2Pos = listObj2.transform.localPosition;
-				list2Pos.y=y2;
+				list2Pos.y=10;
 				listObj2.transform.localPosition = list2Pos;
 			}
 		}else if(movGoCheck == 222){
@@ -138,9 +125,8 @@ public class cameraJShome : MonoBehaviour {
 			pos.x-=1.2f;
 			transform.localPosition = pos;
 			if(transform.localPosition.x <= 0){
-				int a0 = 0;
 				pos = transform.localPosition;
-				pos.x=a0;
+				pos.x=0;
 				transform.localPosition = pos;
 				movGoCheck = 0;
 			}
@@ -150,9 +136,8 @@ public class cameraJShome : MonoBehaviour {
 			transform.localPosition = pos;
 			
 			if(transform.localPosition.y <= -13.08658f){
-				float a1 = -13.08658f;
 				pos = transform.localPosition;
-				pos.y=a1;
+				pos.y=-13.08658f;
 				transform.localPosition = pos;
 				movGoCheck = 0;
 			}
@@ -162,9 +147,8 @@ public class cameraJShome : MonoBehaviour {
 			transform.localPosition = pos;
 			
 			if(transform.localPosition.y >= 0){
-				int a77 = 0;
 				pos = transform.localPosition;
-				pos.y=a77;
+				pos.y=0;
 				transform.localPosition = pos;
 				movGoCheck = 0;
 			}
@@ -173,9 +157,8 @@ public class cameraJShome : MonoBehaviour {
 			pos.x+=1.2f;
 			transform.localPosition = pos;
 			if(transform.localPosition.x >= 18){
-				int a2 = 18;
 				pos = transform.localPosition;
-				pos.x=a2;
+				pos.x=18;
 				transform.localPosition = pos;
 				movGoCheck = 0;
 			}
