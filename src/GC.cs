@@ -11,14 +11,8 @@ public class GC : MonoBehaviour {
 	/// </summary>
 	public void Start () {
 		
-		string tmp;
-		int tmp2;
-		
-		
 		for (int i=0; i<60; i++) {
-			tmp = "score"+(i+1);
-			tmp2 = PlayerPrefs.GetInt(tmp);
-			 score += tmp2 ;
+			score += PlayerPrefs.GetInt("score"+(i+1));
 		}
 		
 		//認証を行い　コールバック関数を指定
@@ -43,7 +37,7 @@ public class GC : MonoBehaviour {
 	/// outcome.
 	/// </summary>
 	public void ReportScore () {
-		Social.ReportScore ((long)score, leaderboardID, (bool result) => {
+		Social.ReportScore (score, leaderboardID, (bool result) => {
 		        if (result) {
 		            Debug.Log("正常にをAchievementの進捗をレポート");
 		        }else{

@@ -26,9 +26,8 @@ public class homeListOya : MonoBehaviour {
 		overbtn.renderer.enabled = false;
 		
 		// Its list starts hidden at y 10 and moves to y 0 when this button is picked.
-		int y = 10;
 		Vector3 listPos = listObj.transform.localPosition;
-		listPos.y=y;
+		listPos.y=10;
 		listObj.transform.localPosition = listPos;
 		
 		if(mylistNum == 2){
@@ -59,9 +58,8 @@ public class homeListOya : MonoBehaviour {
 			overbtn.renderer.enabled = true;
 			renderer.enabled = false;
 			
-			int y2 = 0;
 			Vector3 listPos = listObj.transform.localPosition;
-			listPos.y=y2;
+			listPos.y=0;
 			listObj.transform.localPosition = listPos;
 			
 			// Saves the open list so cameraJShome can restore it when returning from a level.

@@ -26,12 +26,10 @@ public class listBtns : MonoBehaviour {
 		
 		
 		if(myNameNum == 0){
-			string tmp = name; 
-			myNameNum = UnityScript.Lang.UnityBuiltins.parseInt (tmp);
+			myNameNum = UnityScript.Lang.UnityBuiltins.parseInt (name);
 		}
 		
-		string tmp2 = "score" + myNameNum;
-		int tmpScore = PlayerPrefs.GetInt (tmp2);
+		int tmpScore = PlayerPrefs.GetInt ("score" + myNameNum);
 		
 		
 		// Levels above 30 unlock by "starAllNewYork" plus 30, the rest by "starAll"; the +1 also

@@ -45,28 +45,24 @@ public class player : MonoBehaviour {
 		leftAria = w / 3;
 		rightAria = w / 3 * 2;
 		
-		Vector3 vec3;
-		vec3 = new Vector3();
+		Vector3 vec3 = new Vector3();
 		vec3.z = 20;//カメラのZ座標
 		vec3.y = 0;
 		vec3.x = Screen.width;
 		vec3 = Camera.main.ScreenToWorldPoint(vec3);
-		float tmp = vec3.x;
-		Vector3 postmp0 = hashiraR.transform.localPosition;
-		postmp0.x = tmp;
-		hashiraR.transform.localPosition = postmp0;
+		Vector3 posR = hashiraR.transform.localPosition;
+		posR.x = vec3.x;
+		hashiraR.transform.localPosition = posR;
 	
-		float tmpL = vec3.x * -1;
 		Vector3 posL = hashiraL.transform.localPosition;
-		posL.x = tmpL;
+		posL.x = -vec3.x;
 		hashiraL.transform.localPosition = posL;
 		
 		scoretxt.guiText.text = "0";
 		
 		// Puts the result panel at y = -12, below the view; game over lifts it to -11.2.
-		int tmp3 = -12;
 		Vector3 posb = ResultObject.transform.position;
-		posb.y = tmp3;
+		posb.y = -12;
 		ResultObject.transform.position = posb;
 		help.renderer.enabled = true;
 		birdBatu.renderer.enabled = false;
@@ -81,11 +77,8 @@ public class player : MonoBehaviour {
 			// frames, so timing follows frame rate.
 			if (cnt >= 30) {
 				
-				float tmp = -5;
-				float tmp2 = 5;
-				
-				float y = Random.Range(tmp,tmp2);
-				Vector2 pos = new Vector2(y,15);
+				float x = Random.Range(-5f,5f);
+				Vector2 pos = new Vector2(x,15);
 				Instantiate(blockPrefab,pos,transform.rotation);
 				Instantiate(okashiPrefab,pos,transform.rotation);
 				cnt = 0;
@@ -189,9 +182,8 @@ public class player : MonoBehaviour {
 				// Flips the bird upside down as the crash pose.
 				transform.Rotate(0,0,180);
 				AdMobManager.instance.show ();
-				float tmp = -11.2f;
 				Vector3 pos = ResultObject.transform.position;
-				pos.y = tmp;
+				pos.y = -11.2f;
 				ResultObject.transform.position = pos;
 				birdBatu.renderer.enabled = true;
 				// Equal scores do not replace the record; scoreHi keeps the old value for the
