@@ -16,25 +16,14 @@ public class home_man : MonoBehaviour {
 		
 		for(int i = 0; i < 24 ; i++){
 			
-			int rndRY1;
-			int rndRY2;
-			
-			rndRY1 = 7;
-			rndRY2 = 30;
-			
 			// Random.Range with ints excludes the top value, so camY is 7 to 29.
-			camY = Random.Range (rndRY1 , rndRY2);
+			camY = Random.Range (7 , 30);
 			
 			//ここからX --------
-			int rndRX1;
-			int rndRX2;
 			// X is drawn in hundredths between -320 and 1019; the int cast then truncates it to a
 			// whole number toward zero, e.g. 975 becomes 9.
-			rndRX1 = (int)(camX1*100);
-			rndRX2 = (int)(camX2*100);
-			
 			int camX;
-			camX = Random.Range(rndRX1,rndRX2);
+			camX = Random.Range((int)(camX1*100),(int)(camX2*100));
 			camX = (int)(camX * 0.01f);
 			
 			//ここまでX -----
