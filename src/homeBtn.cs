@@ -19,23 +19,21 @@ public class homeBtn : MonoBehaviour {
 		
 		overbtn.renderer.enabled = false;
 		
-		// Concatenation turns the generation enum into its name for the string compare.
-		string a = string.Empty;
-		a = a + iPhoneSettings.generation;
+		string generation = iPhoneSettings.generation.ToString();
 		
-		if(a == "iPhone4" || a == "iPhone3GS"){
+		if(generation == "iPhone4" || generation == "iPhone3GS"){
 			PlayerPrefs.SetInt ("iphone4and3GScheck" , 1);
 		}
 		
 		// Keeps the major version, e.g. "iPhone OS 5.1.1" becomes "5".
-		string c = SystemInfo.operatingSystem.Replace("iPhone OS ", string.Empty);
-		print(c);
-		c=c.Split('.')[0];
-		print(c);
-		int d = UnityScript.Lang.UnityBuiltins.parseInt(c);
+		string version = SystemInfo.operatingSystem.Replace("iPhone OS ", string.Empty);
+		print(version);
+		version=version.Split('.')[0];
+		print(version);
+		int major = UnityScript.Lang.UnityBuiltins.parseInt(version);
 		
 		// iOS45check is 1 below major version 6 and 0 from 6 up.
-		if(d >= 6){
+		if(major >= 6){
 			PlayerPrefs.SetInt ("iOS45check" , 0);
 		}else{
 			PlayerPrefs.SetInt ("iOS45check" , 1);

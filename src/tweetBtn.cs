@@ -22,7 +22,6 @@ public class tweetBtn : MonoBehaviour {
 		if(jpen == 1)
 			{
 				
-				jpen = 1;
 				// Button 4 is hidden outside Japanese, button 5 in Japanese, so only one language
 				// link shows.
 				if(btnNum == 4)
@@ -33,7 +32,6 @@ public class tweetBtn : MonoBehaviour {
 				
 			}else{
 				
-				jpen = 0;
 				if(btnNum == 5)
 				{
 					guiTexture.enabled = false;
@@ -43,13 +41,13 @@ public class tweetBtn : MonoBehaviour {
 			
 		// Takes the leading major version from the OS string, for example "iPhone OS 7.1" gives 7.
 		// With no dot only the first character is kept.
-		string tmp3 = SystemInfo.operatingSystem.Replace("iPhone OS ","");
-		int dot = tmp3.IndexOf('.');
-		tmp3 = tmp3.Substring(0, dot > 0 ? dot : 1);
-		int ntmp3 = UnityScript.Lang.UnityBuiltins.parseInt(tmp3);
+		string version = SystemInfo.operatingSystem.Replace("iPhone OS ","");
+		int dot = version.IndexOf('.');
+		version = version.Substring(0, dot > 0 ? dot : 1);
+		int major = UnityScript.Lang.UnityBuiltins.parseInt(version);
 		
 		// The button is hidden when the parsed major version is below 6.
-		if(ntmp3 >= 6)
+		if(major >= 6)
 		{
 			return;
 		}else{

@@ -18,8 +18,7 @@ public class txtsize : MonoBehaviour {
 		// Scales fonts and button insets relative to a 640-pixel screen height; on a 1280-pixel
 		// screen bai is 2 and every size doubles. This must run only once, since each call
 		// multiplies the current values again.
-		float key = 640;
-		float bai = Screen.height / key;
+		float bai = Screen.height / 640f;
 		
 		socretxt.guiText.fontSize = (int)(socretxt.guiText.fontSize * bai);
 		mestxt.guiText.fontSize = (int)(mestxt.guiText.fontSize * bai);
